@@ -1,0 +1,365 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using QUAVANO.ImageHeler;
+using QUAVANO.Issuer;
+using QUAVANO.ImageHeler.Bat;
+
+namespace QUAVANO.BatchProgram
+{
+    /// <summary>
+    /// FormMain 的摘要说明。
+    /// </summary>
+    public partial class FormMain : System.Windows.Forms.Form
+    {
+        #region 一级变量
+        List<string> fileCollection = new List<string>();
+        /// <summary>
+        /// 装载的图片文件
+        /// </summary>
+        List<string> domainImageFiles;
+        /// <summary>
+        /// 注册码
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        string register = "";
+        /// <summary>
+        /// 图片类型
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        WatermarkType watermarkType = WatermarkType.Image;
+        /// <summary>
+        /// 图片水印位置
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        PositionStyle imageWatermarkPositionStyle = PositionStyle.BottomRight;
+        /// <summary>
+        /// 文字水印位置
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        PositionStyle textWatermarkPositionStyle = PositionStyle.TopLeft;
+        /// <summary>
+        /// 工作模式
+        /// </summary>
+        Bat_WorkMode workMode;
+        #region 会被 属性 替换掉的变量
+#pragma warning disable 414, 219
+        /// <summary>
+        /// 文件默认夹名
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        string defaultFolderName;
+        /// <summary>
+        /// 是否提示
+        /// </summary>
+        bool isShowPromptInfo;
+        /// <summary>
+        /// 输出图片格式
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        private ImageFormat newImageFormat;
+        /// <summary>
+        /// 是否自动命名
+        /// </summary>
+        bool isAutoName;
+        /// <summary>
+        /// 是否仅最大范围内处理
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        private bool onlyMaxRange = true;
+#pragma warning restore 414, 219
+        #endregion
+        #region 会出现界面
+        /// <summary>
+        /// 最大宽度
+        /// </summary>
+        int maxWidth;
+        /// <summary>
+        /// 最大高度
+        /// </summary>
+        int maxHeight;
+        /// <summary>
+        /// 水印最小宽度
+        /// </summary>
+        int watermarkMinWidth;
+        /// <summary>
+        /// 水印最小高度
+        /// </summary>
+        int watermarkMinHeight;
+
+        #region 水印设置
+        /// <summary>
+        /// 文字 水印宽度
+        /// </summary>
+        int textWatermark_MinWidth = 220;
+        /// <summary>
+        /// 图片 水印高度
+        /// </summary>
+        int imageWatermark_MinHeight = 100;
+        #region 水印
+        /// <summary>
+        /// 文字字体名称
+        /// </summary>
+        string watermarkFont_Name = "";
+        /// <summary>
+        /// 文字水印内容
+        /// </summary>
+        string watermarkText_Content = "www.watermark.example";
+        /// <summary>
+        /// 文字字体大小
+        /// </summary>
+        string watermarkFont_Size = "";
+        /// <summary>
+        /// 文本水印字体样式
+        /// </summary>
+        string watermarkFont_Style = "";
+        /// <summary>
+        /// 文本水印字体颜色
+        /// </summary>
+        string watermarkFont_Color = "";
+        /// <summary>
+        /// 图片水印 Logo  文件路径
+        /// </summary>
+        string imageLogo_Path = "";
+        /// <summary>
+        /// 图片水印 Logo 大小
+        /// </summary>
+        string imageLogo_Size = "";
+
+        #endregion
+        #endregion
+
+
+
+        #endregion
+        #endregion
+        #region 二级变量
+        /// <summary>
+        /// 开发商 水印 的文字字体
+        /// </summary>
+        Font issuerWatermarkFont;
+        /// <summary>
+        /// 开发商 水印 的文字颜色
+        /// </summary>
+        Color issuerWatermarkColor;
+        /// <summary>
+        /// 开发商 水印 的 logo 图
+        /// </summary>
+        Image issuerLogoImage;
+        /// <summary>
+        /// 水印 的文字字体
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        Font watermarkFont;
+        /// <summary>
+        /// 水印 的文字颜色
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        Color watermarkColor;
+        /// <summary>
+        /// 水印 的 logo 图
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        Image watermarkLogo;
+        /// <summary>
+        /// 文字 最小水印
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        IssuerAppointedWatermarkModeForText textWatermarkMode;
+        /// <summary>
+        /// 文字 水印偏移量X
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        int textWatermark_OffsetX = 0;
+        /// <summary>
+        /// 图片 最小水印
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        IssuerAppointedWatermarkModeForImage imageWatermarkMode;
+        /// <summary>
+        /// 图片 水印偏移量X
+        /// </summary>
+        [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
+        int imageWatermark_OffsetX = 0;
+        #endregion
+        #region 控件
+        /// <summary>
+        /// A required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.TextBox textBoxFolderPath;
+        private System.Windows.Forms.FolderBrowserDialog selectFolderDialog;
+        private System.Windows.Forms.Button buttonSelectFolder;
+        private System.Windows.Forms.Button buttonStart;
+        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.Panel panelMain;
+        private System.Windows.Forms.SplitContainer splitContainerMain;
+        private System.Windows.Forms.GroupBox groupBoxFun;
+        private System.Windows.Forms.Label labelPointWarring;
+        private System.Windows.Forms.Label labelBeTimeTip2;
+        private System.Windows.Forms.Label labelBeTimeTip;
+        private System.Windows.Forms.Button buttonAbout;
+        protected System.Windows.Forms.StatusStrip statusStripControlStatus;
+        protected System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelPromptInfo;
+        private System.Windows.Forms.ToolStripProgressBar toolStripProgressBarExec;
+        private System.Windows.Forms.NumericUpDown numericUpDownHeight;
+        private System.Windows.Forms.NumericUpDown numericUpDownWidth;
+        private System.Windows.Forms.NumericUpDown numericUpDownMaxPix;
+        private System.Windows.Forms.Button buttonReset;
+        private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.Label labelProDoflolAboutInfo;
+        private System.ComponentModel.BackgroundWorker backgroundWorkerControlRun;
+        private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem customToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem resetToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelProComm;
+        protected System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelwww2;
+        private System.Windows.Forms.ComboBox comboBoxRadio;
+        private System.Windows.Forms.ListView listViewFolderShow;
+        private System.Windows.Forms.Button buttonWatermarkSetting;
+        private System.Windows.Forms.Button buttonCleanInfo;
+        private System.Windows.Forms.Button buttonAdd;
+        private System.Windows.Forms.Label labelFaqInfo;
+
+		#endregion
+		/// <summary>
+		/// Win32 call declared for trimming the process working set; nothing in this form calls it.
+		/// </summary>
+		[DllImport("kernel32.dll")]
+		private static extern bool SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
+
+		#region 功能函数
+		/// <summary>
+		/// 构造函数
+		/// </summary>
+		public FormMain()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+            //转换为带图片装载的信息 ， 这样能知道装载的情况
+            domainImageFiles = LoadDomainImageFiles();
+
+            // The list view copies the picture box's light grey so the two areas match; change the
+            // colour here and both follow.
+            this.pictureBox1.BackColor = Color.FromArgb(0xE2, 0xE2, 0xE2);
+            this.listViewFolderShow.BackColor = this.pictureBox1.BackColor;
+            // An alpha of 0 makes this label's background fully transparent; the RGB part has no
+            // visible effect.
+            this.labelFaqInfo.BackColor = System.Drawing.Color.FromArgb(0, 0, 0, 127);
+            this.toolStripStatusLabelPromptInfo.Text = "请拖放(或增加)图片文件夹或文件进来";
+            // Each step below runs in order, and the empty catch drops any exception, so a throw
+            // in one step silently skips every later step, including the work-mode selection and
+            // the default output path.
+            try
+            {
+                // Register info is read first, before the system, prompt and parameter setup that
+                // follows it.
+                InitilRegisterInfo();
+                InitilSystem();
+                InitzileDiaplayPrompt();
+                buttonStart.Focus();
+                InitilSetParameterValue();
+                InitilWatermarkSetting();
+                InitilMinWidthHeightAndLogo();
+                // Index 0 selects the first work mode, and setting it raises the combo box's
+                // SelectedIndexChanged event after all the setup above has run.
+                this.comboBoxRadio.SelectedIndex = 0;
+                // The output path is the desktop folder plus defaultFolderName, so this line must
+                // stay after the parameter setup that fills that field; otherwise the path ends in
+                // a bare backslash.
+                this.textBoxFolderPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\" + defaultFolderName;
+            }
+            catch (Exception)
+            {
+            }
+        }
+        /// <summary>
+        /// 初始最小宽高和 Logo
+        /// </summary>
+        private void InitilMinWidthHeightAndLogo()
+        {
+        }
+        /// <summary>
+        /// 界面退出来
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuItemExit_Click(object sender, System.EventArgs e)
+        {
+            // This disposes the form directly rather than calling Close.
+            this.Dispose();
+        }
+        /// <summary>
+        /// 自定义设置
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void menuItemSetting_Click(object sender, System.EventArgs e)
+        {
+            DisplaySetting();
+        }
+        /// <summary>
+        /// 窗体关闭
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+        {
+            // Size is saved only in the Normal state, so a maximized or minimized window never
+            // overwrites the stored FormWidth and FormHeight.
+            if (this.WindowState == FormWindowState.Normal)
+            {
+                SaveFormSize();
+            }
+        }
+        /// <summary>
+        /// 重置
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void newMenuItem_Click(object sender, System.EventArgs e)
+        {
+            ResetInfo();
+        }
+
+        //启动执行水印处理
+        private void backgroundWorkerWatermark_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // DoWork runs on a thread-pool thread, not the UI thread, so anything ExecWatermark
+            // does to controls has to be marshalled back to the form.
+            ExecWatermark();
+        }
+
+        private void ResetMemonyInfo()
+        {
+            ResetMemony();
+        }
+
+        //设置开始按钮是否可用
+        private void SetDispalyClient(bool isEnabled)
+        {
+            // Turns only the start button on or off; other controls keep their state.
+            this.buttonStart.Enabled = isEnabled;
+        }
+        /// <summary>
+        /// This overload takes a work-mode index and selects that item in the work-mode combo box.
+        /// </summary>
+        private void SetDispalyClient(int workmodeindex)
+        {
+            this.comboBoxRadio.SelectedIndex = workmodeindex;
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,110 @@
+using System.Drawing;
+
+namespace QUAVANO.ImageHeler.Bat
+{
+    public class WatermarkText
+    {
+        private Image _oldimage;
+        private Graphics _graphics;
+        private PointF _point;
+        private PositionStyle _position;
+        private int _offsetx;
+        private int _offsety;
+        private int _opacity;
+        private string _waterMarkContent;
+        private Brush _B;
+        private int _WMIMinWidth;
+        private int _WMIMinHeight;
+        private bool _flag;
+
+        /// <summary>
+        /// 原始图片
+        /// </summary>
+        public Image OldImage
+        {
+            // Only the reference to the source image is stored, so the caller must keep that image
+            // alive and undisposed while this object is in use.
+            set { _oldimage = value; }
+        }
+        /// <summary>
+        /// 水印位置
+        /// </summary>
+        public PositionStyle WaterMarkPosition
+        {
+            set { _position = value; }
+        }
+
+        /// <summary>
+        /// 横铀偏移量
+        /// </summary>
+        public int OffsetX
+        {
+            set { _offsetx = value; }
+        }
+
+        /// <summary>
+        /// 纵轴偏移量
+        /// </summary>
+        public int OffsetY
+        {
+            set { _offsety = value; }
+        }
+
+        /// <summary>
+        /// 水印透明度
+        /// </summary>
+        public int Opacity
+        {
+            // The opacity value is stored as given, with no range check.
+            set { _opacity = value; }
+        }
+
+        /// <summary>
+        /// 水印内容
+        /// </summary>
+        public string WaterMarkContent
+        {
+            set { _waterMarkContent = value; }
+        }
+        /// <summary>
+        /// Each instance creates its own 16 point Arial Black Font; assigning Watermarkfont
+        /// replaces the reference without disposing the earlier one.
+        /// </summary>
+        Font _fonts = new Font("Arial Black", 16f, FontStyle.Regular, GraphicsUnit.Point);
+
+        /// <summary>
+        /// 字体
+        /// </summary>
+        public Font Watermarkfont
+        {
+            set { _fonts = value; }
+        }
+
+
+        /// <summary>
+        /// 文字颜色
+        /// </summary>
+        public Brush WatermarkBrush
+        {
+            // No brush is set by default, so _B stays null until WatermarkBrush is assigned.
+            set { _B = value; }
+        }
+
+        /// <summary>
+        /// 水印图片所需要原始图片的最小宽度
+        /// </summary>
+        public int SetWMIMinWidth
+        {
+            // These minimum sizes start at zero, which no image width or height can fall below.
+            set { _WMIMinWidth = value; }
+        }
+
+        /// <summary>
+        /// 水印图片所需要原始图片的最小高度
+        /// </summary>
+        public int SetWMIMinHeight
+        {
+            set { _WMIMinHeight = value; }
+        }
+    }
+}

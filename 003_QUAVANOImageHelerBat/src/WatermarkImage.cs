@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 
 namespace QUAVANO.ImageHeler.Bat
 {
@@ -88,6 +89,45 @@ namespace QUAVANO.ImageHeler.Bat
         {
             get { return _smm; }
             set { _smm = value; }
+        }
+
+        /// <summary>
+        /// 在原始图片上绘制 logo 水印
+        /// </summary>
+        public void DrawWatermarkImage()
+        {
+            if (oldgraph != null)
+                oldgraph.Dispose();
+            oldgraph = Graphics.FromImage(_oldimage);
+            oldgraph.InterpolationMode = _ipm;
+            oldgraph.SmoothingMode = _smm;
+            _size = _logoimage.Size;
+            _point = ImageHelperBat.GetWatermarkPoint(_position, _oldimage.Size, _size, _offsetx, _offsety);
+            _rect = new RectangleF(_point, _size);
+            // 绕水印中心旋转
+            PointF center = new PointF(_rect.X + _rect.Width / 2, _rect.Y + _rect.Height / 2);
+            oldgraph.TranslateTransform(center.X, center.Y);
+            oldgraph.RotateTransform(_angle);
+            oldgraph.TranslateTransform(-center.X, -center.Y);
+            using (ImageAttributes attributes = ImageHelperBat.GetOpacityAttributes(_opacity))
+            {
+                oldgraph.DrawImage(_logoimage, Rectangle.Round(_rect), 0, 0, _size.Width, _size.Height, GraphicsUnit.Pixel, attributes);
+            }
+            if (_border.Enable)
+                oldgraph.DrawRectangle(_border.Pen, _rect.X, _rect.Y, _rect.Width - 1, _rect.Height - 1);
+        }
+
+        /// <summary>
+        /// 释放本类生成的 Graphics；原始图片与 logo 图片由提供者释放
+        /// </summary>
+        public void Dispose()
+        {
+            if (!_disposed)
+            {
+                if (oldgraph != null)
+                    oldgraph.Dispose();
+                _disposed = true;
+            }
         }
     }
 }

@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Text;
 
 namespace QUAVANO.ImageHeler.Bat
 {
@@ -105,6 +108,36 @@ namespace QUAVANO.ImageHeler.Bat
         public int SetWMIMinHeight
         {
             set { _WMIMinHeight = value; }
+        }
+
+        /// <summary>
+        /// 在原始图片上绘制文字水印；原始图片窄于最小宽度或低于最小高度时不绘制
+        /// </summary>
+        /// <returns>是否已绘制</returns>
+        public bool DrawWatermarkText()
+        {
+            _flag = _oldimage.Width >= _WMIMinWidth && _oldimage.Height >= _WMIMinHeight;
+            if (!_flag)
+                return false;
+            using (_graphics = Graphics.FromImage(_oldimage))
+            {
+                SizeF size = _graphics.MeasureString(_waterMarkContent, _fonts);
+                _point = ImageHelperBat.GetWatermarkPoint(_position, _oldimage.Size, size, _offsetx, _offsety);
+                // 文字先画在透明层上，再按透明度画到原始图片，任何画刷都适用
+                using (Bitmap layer = new Bitmap(Math.Max(1, (int)Math.Ceiling(size.Width)), Math.Max(1, (int)Math.Ceiling(size.Height))))
+                {
+                    using (Graphics graphics = Graphics.FromImage(layer))
+                    {
+                        graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
+                        graphics.DrawString(_waterMarkContent, _fonts, _B, 0, 0);
+                    }
+                    using (ImageAttributes attributes = ImageHelperBat.GetOpacityAttributes(_opacity))
+                    {
+                        _graphics.DrawImage(layer, new Rectangle(Point.Round(_point), layer.Size), 0, 0, layer.Width, layer.Height, GraphicsUnit.Pixel, attributes);
+                    }
+                }
+            }
+            return _flag;
         }
     }
 }

@@ -96,9 +96,12 @@ namespace QUAVANO.ImageHeler.Bat
                 using (Bitmap newImage = new Bitmap(Math.Max(1, (int)Math.Round(oldImage.Width * scale)), Math.Max(1, (int)Math.Round(oldImage.Height * scale))))
                 {
                     using (Graphics graphics = Graphics.FromImage(newImage))
+                    using (ImageAttributes attributes = new ImageAttributes())
                     {
+                        // 边缘像素按镜像取样，避免缩小后出现半透明的边
+                        attributes.SetWrapMode(WrapMode.TileFlipXY);
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                        graphics.DrawImage(oldImage, 0, 0, newImage.Width, newImage.Height);
+                        graphics.DrawImage(oldImage, new Rectangle(0, 0, newImage.Width, newImage.Height), 0, 0, oldImage.Width, oldImage.Height, GraphicsUnit.Pixel, attributes);
                     }
                     if (_WMT == WatermarkType.Text && _WMTC != null)
                     {

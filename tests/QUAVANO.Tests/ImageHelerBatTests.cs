@@ -45,6 +45,7 @@ public class ImageHelerBatTests
             Assert.Equal(new Size(100, 50), result.Size);
             Assert.Equal(ImageFormat.Png, result.RawFormat);
             Assert.Equal(Color.Red.ToArgb(), result.GetPixel(95, 45).ToArgb());
+            Assert.Equal(Color.White.ToArgb(), result.GetPixel(0, 0).ToArgb());
             Assert.Equal(Color.White.ToArgb(), result.GetPixel(85, 35).ToArgb());
         }
     }

@@ -4,12 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using QUAVANO.ImageHeler;
 using QUAVANO.Issuer;
 using QUAVANO.ImageHeler.Bat;
+using QUAVANO.BatchProgram.Properties;
 
 namespace QUAVANO.BatchProgram
 {
@@ -73,6 +75,10 @@ namespace QUAVANO.BatchProgram
         /// </summary>
         [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
         private bool onlyMaxRange = true;
+        /// <summary>
+        /// 文件名前缀
+        /// </summary>
+        string fileNamePre;
 #pragma warning restore 414, 219
         #endregion
         #region 会出现界面
@@ -178,6 +184,14 @@ namespace QUAVANO.BatchProgram
         [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
         int textWatermark_OffsetX = 0;
         /// <summary>
+        /// 文字 水印偏移量Y
+        /// </summary>
+        int textWatermark_OffsetY = 0;
+        /// <summary>
+        /// 文字 水印透明度
+        /// </summary>
+        int textWatermark_Opacity = 75;
+        /// <summary>
         /// 图片 最小水印
         /// </summary>
         [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
@@ -187,6 +201,22 @@ namespace QUAVANO.BatchProgram
         /// </summary>
         [Obfuscation(Exclude = true, Feature = "ctrl flow", ApplyToMembers = false)]
         int imageWatermark_OffsetX = 0;
+        /// <summary>
+        /// 图片 水印偏移量Y
+        /// </summary>
+        int imageWatermark_OffsetY = 0;
+        /// <summary>
+        /// 图片 水印透明度
+        /// </summary>
+        int imageWatermark_Opacity = 100;
+        /// <summary>
+        /// 本次处理的输出文件夹
+        /// </summary>
+        string outputFolder;
+        /// <summary>
+        /// 本次处理已生成的文件数
+        /// </summary>
+        int writtenCount;
         #endregion
         #region 控件
         /// <summary>
@@ -290,6 +320,264 @@ namespace QUAVANO.BatchProgram
         /// </summary>
         private void InitilMinWidthHeightAndLogo()
         {
+            watermarkMinWidth = Settings.Default.WaterMarkMinWidth;
+            watermarkMinHeight = Settings.Default.WaterMarkMinHeight;
+            watermarkLogo = issuerLogoImage;
+        }
+        /// <summary>
+        /// 可装载的图片文件扩展名
+        /// </summary>
+        private List<string> LoadDomainImageFiles()
+        {
+            return new List<string>(new string[] { ".jpg", ".jpeg", ".png", ".gif", ".bmp", ".tif", ".tiff" });
+        }
+        /// <summary>
+        /// 开发商水印与水印模式（不检查注册码）
+        /// </summary>
+        private void InitilRegisterInfo()
+        {
+            issuerWatermarkFont = new Font("Arial Black", 16f, FontStyle.Regular, GraphicsUnit.Point);
+            issuerWatermarkColor = Color.Gray;
+            issuerLogoImage = null;
+            textWatermarkMode = IssuerAppointedWatermarkModeForText.IssuerText;
+            imageWatermarkMode = IssuerAppointedWatermarkModeForImage.UserLogo;
+        }
+        /// <summary>
+        /// 恢复窗体大小
+        /// </summary>
+        private void InitilSystem()
+        {
+            this.Size = new Size(Settings.Default.FormWidth, Settings.Default.FormHeight);
+        }
+        /// <summary>
+        /// 主要控件的提示
+        /// </summary>
+        private void InitzileDiaplayPrompt()
+        {
+            toolTip1.SetToolTip(listViewFolderShow, "把图片文件或文件夹拖放到这里");
+            toolTip1.SetToolTip(comboBoxRadio, "工作模式");
+            toolTip1.SetToolTip(numericUpDownMaxPix, "JPEG 新图片的体积上限（KB），0 为不限");
+            toolTip1.SetToolTip(textBoxFolderPath, "新图片的输出文件夹");
+            toolTip1.SetToolTip(buttonWatermarkSetting, "文字或 logo 水印、位置与透明度");
+            toolTip1.SetToolTip(buttonStart, "处理列表中的全部图片");
+        }
+        /// <summary>
+        /// 从设置读取参数并显示
+        /// </summary>
+        private void InitilSetParameterValue()
+        {
+            Settings settings = Settings.Default;
+            maxWidth = settings.MaxWidth;
+            maxHeight = settings.MaxHeight;
+            numericUpDownWidth.Value = maxWidth;
+            numericUpDownHeight.Value = maxHeight;
+            numericUpDownMaxPix.Value = (decimal)settings.MaxBytes;
+            defaultFolderName = settings.DefaultFolderName;
+            isShowPromptInfo = settings.IsShowPromptInfo;
+            newImageFormat = settings.NewImageFormat;
+            isAutoName = settings.IsAutoName;
+            fileNamePre = settings.FileNamePre;
+            toolTip1.Active = isShowPromptInfo;
+        }
+        /// <summary>
+        /// 当前水印取开发商水印
+        /// </summary>
+        private void InitilWatermarkSetting()
+        {
+            watermarkFont = issuerWatermarkFont;
+            watermarkColor = issuerWatermarkColor;
+        }
+        /// <summary>
+        /// 设置对话框
+        /// </summary>
+        private void DisplaySetting()
+        {
+            using (FormSetting formSetting = new FormSetting())
+            {
+                if (formSetting.ShowDialog(this) != DialogResult.OK)
+                    return;
+                newImageFormat = formSetting.NewImageFormat;
+                defaultFolderName = formSetting.DefaultFolderName;
+                isShowPromptInfo = formSetting.IsShowPromptInfo;
+                isAutoName = formSetting.IsAutoName;
+                fileNamePre = formSetting.FileNamePre;
+                watermarkMinWidth = Settings.Default.WaterMarkMinWidth;
+                toolTip1.Active = isShowPromptInfo;
+            }
+        }
+        /// <summary>
+        /// 保存窗体大小
+        /// </summary>
+        private void SaveFormSize()
+        {
+            Settings.Default.FormWidth = this.Width;
+            Settings.Default.FormHeight = this.Height;
+            Settings.Default.Save();
+        }
+        /// <summary>
+        /// 设置恢复默认并显示
+        /// </summary>
+        private void ResetInfo()
+        {
+            Settings.Default.Reset();
+            InitilSetParameterValue();
+            InitilMinWidthHeightAndLogo();
+        }
+        /// <summary>
+        /// 按工作模式逐个生成新图片（后台线程）
+        /// </summary>
+        private void ExecWatermark()
+        {
+            string[] files = fileCollection.ToArray();
+            ImageHelperBat imageHelper = new ImageHelperBat();
+            if (workMode != Bat_WorkMode.Watermark)
+            {
+                imageHelper.SetNewImageWidth = maxWidth;
+                imageHelper.SetNewImageHeight = maxHeight;
+            }
+            imageHelper.SetMaxBytes = (long)(Settings.Default.MaxBytes * 1024);
+            WatermarkImage watermarkImage = null;
+            if (workMode != Bat_WorkMode.Resize)
+            {
+                imageHelper.DrawingWatermarkType = watermarkType;
+                if (watermarkType == WatermarkType.Text)
+                    imageHelper.WatermarkTextClass = new WatermarkText { WaterMarkContent = watermarkText_Content, Watermarkfont = watermarkFont, WatermarkBrush = new SolidBrush(watermarkColor), Opacity = textWatermark_Opacity, WaterMarkPosition = textWatermarkPositionStyle, OffsetX = textWatermark_OffsetX, OffsetY = textWatermark_OffsetY, SetWMIMinWidth = watermarkMinWidth, SetWMIMinHeight = watermarkMinHeight };
+                else if (watermarkLogo != null)
+                    imageHelper.WatermarkImageClass = watermarkImage = new WatermarkImage { LOGOImage = watermarkLogo, Opacity = imageWatermark_Opacity, WatermarkPosition = imageWatermarkPositionStyle, OffsetX = imageWatermark_OffsetX, OffsetY = imageWatermark_OffsetY };
+            }
+            Directory.CreateDirectory(outputFolder);
+            writtenCount = 0;
+            for (int i = 0; i < files.Length; i++)
+            {
+                backgroundWorkerControlRun.ReportProgress(i * 100 / files.Length, files[i]);
+                imageHelper.CreateNewImage(files[i], GetNewImageFile(files[i]), newImageFormat);
+                writtenCount++;
+            }
+            if (watermarkImage != null)
+                watermarkImage.Dispose();
+        }
+        /// <summary>
+        /// 新文件名：前缀 + 原文件名 + 扩展名；自动命名时遇到已有文件加 01、02 …
+        /// </summary>
+        private string GetNewImageFile(string file)
+        {
+            string name = fileNamePre + Path.GetFileNameWithoutExtension(file);
+            string extension = newImageFormat == null ? Path.GetExtension(file) : newImageFormat.Equals(ImageFormat.Jpeg) ? ".jpg" : "." + newImageFormat.ToString().ToLower();
+            string newFile = Path.Combine(outputFolder, name + extension);
+            for (int i = 1; isAutoName && File.Exists(newFile); i++)
+                newFile = Path.Combine(outputFolder, name + i.ToString("00") + extension);
+            return newFile;
+        }
+        /// <summary>
+        /// 释放内存
+        /// </summary>
+        private void ResetMemony()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+        /// <summary>
+        /// 装载图片文件，文件夹装载其中的图片文件；其它文件略过
+        /// </summary>
+        private void AddImageFiles(string[] paths)
+        {
+            foreach (string path in paths)
+            {
+                if (Directory.Exists(path))
+                    AddImageFiles(Directory.GetFiles(path));
+                else if (domainImageFiles.Contains(Path.GetExtension(path).ToLower()))
+                {
+                    fileCollection.Add(path);
+                    listViewFolderShow.Items.Add(path);
+                }
+            }
+        }
+        private void buttonAdd_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog1.ShowDialog(this) == DialogResult.OK)
+                AddImageFiles(openFileDialog1.FileNames);
+        }
+        private void listViewFolderShow_DragEnter(object sender, DragEventArgs e)
+        {
+            e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None;
+        }
+        private void listViewFolderShow_DragDrop(object sender, DragEventArgs e)
+        {
+            AddImageFiles((string[])e.Data.GetData(DataFormats.FileDrop));
+        }
+        private void buttonCleanInfo_Click(object sender, EventArgs e)
+        {
+            fileCollection.Clear();
+            listViewFolderShow.Items.Clear();
+        }
+        private void buttonSelectFolder_Click(object sender, EventArgs e)
+        {
+            if (selectFolderDialog.ShowDialog(this) == DialogResult.OK)
+                textBoxFolderPath.Text = selectFolderDialog.SelectedPath;
+        }
+        /// <summary>
+        /// 工作模式只启用它用到的输入
+        /// </summary>
+        private void comboBoxRadio_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            workMode = (Bat_WorkMode)comboBoxRadio.SelectedIndex;
+            numericUpDownWidth.Enabled = numericUpDownHeight.Enabled = workMode != Bat_WorkMode.Watermark;
+            buttonWatermarkSetting.Enabled = workMode != Bat_WorkMode.Resize;
+        }
+        /// <summary>
+        /// 水印设置对话框
+        /// </summary>
+        private void buttonWatermarkSetting_Click(object sender, EventArgs e)
+        {
+            using (FormWatermarkSetting formWatermark = new FormWatermarkSetting(Application.CompanyName, textWatermarkMode, 0, imageWatermarkMode, 0, watermarkText_Content, watermarkFont, watermarkColor, watermarkLogo, textWatermarkPositionStyle, imageWatermarkPositionStyle, isShowPromptInfo))
+            {
+                if (formWatermark.ShowDialog(this) != DialogResult.OK)
+                    return;
+                watermarkType = formWatermark.DrawingWatermarkType;
+                textWatermarkPositionStyle = formWatermark.TextWatermarkPostion;
+                imageWatermarkPositionStyle = formWatermark.ImageWatermarkPostion;
+                textWatermark_OffsetX = formWatermark.TextOffsetX;
+                textWatermark_OffsetY = formWatermark.TextOffsetY;
+                imageWatermark_OffsetX = formWatermark.ImageOffsetX;
+                imageWatermark_OffsetY = formWatermark.ImageOffsetY;
+                textWatermark_Opacity = formWatermark.TextOpacity;
+                imageWatermark_Opacity = formWatermark.ImageOpacity;
+                watermarkText_Content = formWatermark.WatermarkContent;
+                watermarkFont = formWatermark.WatermarkFont;
+                watermarkColor = formWatermark.WatermarkColor;
+                watermarkLogo = formWatermark.LogoImage;
+            }
+        }
+        /// <summary>
+        /// 开始处理：保存宽高与体积上限，后台执行
+        /// </summary>
+        private void buttonStart_Click(object sender, EventArgs e)
+        {
+            maxWidth = (int)numericUpDownWidth.Value;
+            maxHeight = (int)numericUpDownHeight.Value;
+            outputFolder = textBoxFolderPath.Text;
+            Settings.Default.MaxWidth = maxWidth;
+            Settings.Default.MaxHeight = maxHeight;
+            Settings.Default.MaxBytes = (double)numericUpDownMaxPix.Value;
+            Settings.Default.Save();
+            SetDispalyClient(false);
+            backgroundWorkerControlRun.RunWorkerAsync();
+        }
+        private void backgroundWorkerControlRun_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+            toolStripProgressBarExec.Value = e.ProgressPercentage;
+            toolStripStatusLabelPromptInfo.Text = "正在处理：" + e.UserState;
+        }
+        private void backgroundWorkerControlRun_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            toolStripProgressBarExec.Value = 100;
+            SetDispalyClient(true);
+            ResetMemonyInfo();
+            toolStripStatusLabelPromptInfo.Text = (e.Error == null ? "" : "出错：" + e.Error.Message + "；") + "已生成 " + writtenCount + " 个文件，保存在 " + outputFolder;
+        }
+        private void buttonAbout_Click(object sender, EventArgs e)
+        {
+            MessageBox.Show(this, Application.ProductName + " " + Application.ProductVersion, "关于");
         }
         /// <summary>
         /// 界面退出来

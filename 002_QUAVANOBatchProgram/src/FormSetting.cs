@@ -1,4 +1,7 @@
+using System;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
+using QUAVANO.BatchProgram.Properties;
 using QUAVANO.Issuer;
 using QUAVANO.ImageHeler.Bat;
 
@@ -9,6 +12,23 @@ namespace QUAVANO.BatchProgram
     /// </summary>
     public partial class FormSetting : System.Windows.Forms.Form
     {
+        /// <summary>
+        /// 与 comboBoxImagePicType 各项对应的图片格式，原格式为 null
+        /// </summary>
+        static readonly ImageFormat[] imagePicTypes = { null, ImageFormat.Jpeg, ImageFormat.Png, ImageFormat.Gif, ImageFormat.Bmp, ImageFormat.Tiff };
+        /// <summary>
+        /// 文件名不能含有的字符
+        /// </summary>
+        static readonly char[] invalidFileNameChars = "\\/:*?\"<>|".ToCharArray();
+        /// <summary>
+        /// 输出的图片新格式
+        /// </summary>
+        ImageFormat newImageFormat;
+        /// <summary>
+        /// 是否提示
+        /// </summary>
+        bool isShowPrompt;
+
         /// <summary>
         /// 构造函数
         /// </summary>
@@ -63,6 +83,67 @@ namespace QUAVANO.BatchProgram
         }
 
 
+        #endregion
+        #region 功能函数
+        /// <summary>
+        /// 图片类型只能从列表选
+        /// </summary>
+        private void InitilImagePicType()
+        {
+            comboBoxImagePicType.DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+        /// <summary>
+        /// 显示已保存的设置
+        /// </summary>
+        private void InitilSettingValue()
+        {
+            Settings settings = Settings.Default;
+            newImageFormat = settings.NewImageFormat;
+            isShowPrompt = settings.IsShowPromptInfo;
+            comboBoxImagePicType.SelectedIndex = Array.IndexOf(imagePicTypes, newImageFormat);
+            textBoxDefaultName.Text = settings.DefaultFolderName;
+            textBoxFileNamePre.Text = settings.FileNamePre;
+            checkBoxIsAutoName.Checked = settings.IsAutoName;
+            checkBoxIsShowPrompt.Checked = isShowPrompt;
+            comboBoxMinWidth.Text = settings.WaterMarkMinWidth.ToString();
+        }
+        private void InitilToolTip()
+        {
+            toolTip1.SetToolTip(textBoxDefaultName, "桌面上保存新图片的文件夹名");
+            toolTip1.SetToolTip(comboBoxImagePicType, "新图片的格式");
+            toolTip1.SetToolTip(textBoxFileNamePre, "加在每个新文件名前");
+            toolTip1.SetToolTip(comboBoxMinWidth, "图片窄于此宽度时不加文字水印");
+        }
+        /// <summary>
+        /// 保存设置；文件夹名或前缀含特殊字符时恢复默认
+        /// </summary>
+        private void buttonSave_Click(object sender, EventArgs e)
+        {
+            Settings settings = Settings.Default;
+            if (textBoxDefaultName.Text.IndexOfAny(invalidFileNameChars) >= 0)
+                textBoxDefaultName.Text = (string)settings.Properties["DefaultFolderName"].DefaultValue;
+            if (textBoxFileNamePre.Text.IndexOfAny(invalidFileNameChars) >= 0)
+                textBoxFileNamePre.Text = (string)settings.Properties["FileNamePre"].DefaultValue;
+            newImageFormat = imagePicTypes[comboBoxImagePicType.SelectedIndex];
+            isShowPrompt = checkBoxIsShowPrompt.Checked;
+            settings.NewImageFormat = newImageFormat;
+            settings.IsShowPromptInfo = isShowPrompt;
+            settings.DefaultFolderName = DefaultFolderName;
+            settings.FileNamePre = FileNamePre;
+            settings.IsAutoName = IsAutoName;
+            int minWidth;
+            if (int.TryParse(comboBoxMinWidth.Text, out minWidth))
+                settings.WaterMarkMinWidth = minWidth;
+            settings.Save();
+            this.DialogResult = DialogResult.OK;
+        }
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        private void labelMask_Click(object sender, EventArgs e)
+        {
+        }
         #endregion
     }
 }

@@ -289,9 +289,8 @@ namespace QUAVANO.BatchProgram
             // visible effect.
             this.labelFaqInfo.BackColor = System.Drawing.Color.FromArgb(0, 0, 0, 127);
             this.toolStripStatusLabelPromptInfo.Text = "请拖放(或增加)图片文件夹或文件进来";
-            // Each step below runs in order, and the empty catch drops any exception, so a throw
-            // in one step silently skips every later step, including the work-mode selection and
-            // the default output path.
+            // Each step below runs in order; a throw in one step skips the later steps, the error
+            // is shown in the status bar, and the work mode and default output path are still set.
             try
             {
                 // Register info is read first, before the system, prompt and parameter setup that
@@ -303,16 +302,20 @@ namespace QUAVANO.BatchProgram
                 InitilSetParameterValue();
                 InitilWatermarkSetting();
                 InitilMinWidthHeightAndLogo();
+            }
+            catch (Exception ex)
+            {
+                this.toolStripStatusLabelPromptInfo.Text = "出错：" + ex.Message;
+            }
+            finally
+            {
                 // Index 0 selects the first work mode, and setting it raises the combo box's
                 // SelectedIndexChanged event after all the setup above has run.
                 this.comboBoxRadio.SelectedIndex = 0;
                 // The output path is the desktop folder plus defaultFolderName, so this line must
-                // stay after the parameter setup that fills that field; otherwise the path ends in
-                // a bare backslash.
+                // stay after the parameter setup that fills that field; if that setup failed, the
+                // path ends in a bare backslash.
                 this.textBoxFolderPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\" + defaultFolderName;
-            }
-            catch (Exception)
-            {
             }
         }
         /// <summary>
@@ -586,8 +589,7 @@ namespace QUAVANO.BatchProgram
         /// <param name="e"></param>
         private void menuItemExit_Click(object sender, System.EventArgs e)
         {
-            // This disposes the form directly rather than calling Close.
-            this.Dispose();
+            this.Close();
         }
         /// <summary>
         /// 自定义设置

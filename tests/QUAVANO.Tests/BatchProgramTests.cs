@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -176,5 +177,40 @@ public class BatchProgramTests
         Get<ToolStripMenuItem>(form, "resetToolStripMenuItem").PerformClick();
         Assert.Equal(680, width.Value);
         form.Close();
+    }
+
+    [Fact]
+    public void ExitFromTheMenuKeepsTheWindowSize()
+    {
+        FormMain form = ShowMainForm();
+        form.Size = new Size(900, 600);
+        Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+        using (FormMain next = new FormMain())
+            Assert.Equal(new Size(900, 600), next.Size);
+    }
+
+    [Fact]
+    public void MainWindowStillSetsModeAndFolderWhenTheSettingsFileIsDamaged()
+    {
+        ShowMainForm().Close();
+        string config = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories).First(p => p.Contains("QUAVANO.Tests"));
+        string text = File.ReadAllText(config);
+        File.WriteAllText(config, text.Substring(0, text.Length / 2));
+        ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("QUAVANO.BatchProgram.Properties.Settings").GetProperty("Default").GetValue(null);
+        settings.Reload();
+        try
+        {
+            using (FormMain form = new FormMain())
+            {
+                Assert.Equal(0, Get<ComboBox>(form, "comboBoxRadio").SelectedIndex);
+                Assert.NotEqual("", Get<TextBox>(form, "textBoxFolderPath").Text);
+                Assert.StartsWith("出错：", Get<ToolStripStatusLabel>(form, "toolStripStatusLabelPromptInfo").Text);
+            }
+        }
+        finally
+        {
+            File.Delete(config);
+            settings.Reload();
+        }
     }
 }

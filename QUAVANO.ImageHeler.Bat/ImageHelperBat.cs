@@ -22,9 +22,9 @@ namespace QUAVANO.ImageHeler.Bat
         /// Text and image watermark settings are held side by side, and DrawingWatermarkType
         /// records which mode is chosen.
         /// </summary>
-        private WatermarkText _WMTC;
-        private WatermarkImage _WMIC;
-        private WatermarkType _WMT;
+        private WatermarkText _watermarkText;
+        private WatermarkImage _watermarkImage;
+        private WatermarkType _watermarkType;
 
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace QUAVANO.ImageHeler.Bat
         /// </summary>
         public WatermarkText WatermarkTextClass
         {
-            set { _WMTC = value; }
+            set { _watermarkText = value; }
         }
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace QUAVANO.ImageHeler.Bat
         /// </summary>
         public WatermarkImage WatermarkImageClass
         {
-            set { _WMIC = value; }
+            set { _watermarkImage = value; }
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace QUAVANO.ImageHeler.Bat
         /// </summary>
         public WatermarkType DrawingWatermarkType
         {
-            set { _WMT = value; }
+            set { _watermarkType = value; }
         }
 
         /// <summary>
@@ -103,15 +103,15 @@ namespace QUAVANO.ImageHeler.Bat
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
                         graphics.DrawImage(oldImage, new Rectangle(0, 0, newImage.Width, newImage.Height), 0, 0, oldImage.Width, oldImage.Height, GraphicsUnit.Pixel, attributes);
                     }
-                    if (_WMT == WatermarkType.Text && _WMTC != null)
+                    if (_watermarkType == WatermarkType.Text && _watermarkText != null)
                     {
-                        _WMTC.OldImage = newImage;
-                        _WMTC.DrawWatermarkText();
+                        _watermarkText.OldImage = newImage;
+                        _watermarkText.DrawWatermarkText();
                     }
-                    else if (_WMT == WatermarkType.Image && _WMIC != null)
+                    else if (_watermarkType == WatermarkType.Image && _watermarkImage != null)
                     {
-                        _WMIC.OldImage = newImage;
-                        _WMIC.DrawWatermarkImage();
+                        _watermarkImage.OldImage = newImage;
+                        _watermarkImage.DrawWatermarkImage();
                     }
                     SaveImage(newImage, newImageFile, newImageFormat ?? oldImage.RawFormat);
                 }

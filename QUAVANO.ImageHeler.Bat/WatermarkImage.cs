@@ -29,8 +29,8 @@ namespace QUAVANO.ImageHeler.Bat
         private Border _border;
         private RectangleF _rect;
         private Size _size;
-        private SmoothingMode _smm;
-        private InterpolationMode _ipm;
+        private SmoothingMode _smoothingMode;
+        private InterpolationMode _interpolationMode;
         private bool _disposed;
 
         public Image OldImage
@@ -81,14 +81,14 @@ namespace QUAVANO.ImageHeler.Bat
 
         public InterpolationMode InterpolationMode
         {
-            get { return _ipm; }
-            set { _ipm = value; }
+            get { return _interpolationMode; }
+            set { _interpolationMode = value; }
         }
 
         public SmoothingMode SmoothingMode
         {
-            get { return _smm; }
-            set { _smm = value; }
+            get { return _smoothingMode; }
+            set { _smoothingMode = value; }
         }
 
         /// <summary>
@@ -99,8 +99,8 @@ namespace QUAVANO.ImageHeler.Bat
             if (oldgraph != null)
                 oldgraph.Dispose();
             oldgraph = Graphics.FromImage(_oldimage);
-            oldgraph.InterpolationMode = _ipm;
-            oldgraph.SmoothingMode = _smm;
+            oldgraph.InterpolationMode = _interpolationMode;
+            oldgraph.SmoothingMode = _smoothingMode;
             _size = _logoimage.Size;
             _point = ImageHelperBat.GetWatermarkPoint(_position, _oldimage.Size, _size, _offsetx, _offsety);
             _rect = new RectangleF(_point, _size);

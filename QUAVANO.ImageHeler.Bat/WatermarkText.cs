@@ -15,10 +15,10 @@ namespace QUAVANO.ImageHeler.Bat
         private int _offsety;
         private int _opacity;
         private string _waterMarkContent;
-        private Brush _B;
+        private Brush _brush;
         private int _WMIMinWidth;
         private int _WMIMinHeight;
-        private bool _flag;
+        private bool _isDrawn;
 
         /// <summary>
         /// 原始图片
@@ -38,7 +38,7 @@ namespace QUAVANO.ImageHeler.Bat
         }
 
         /// <summary>
-        /// 横铀偏移量
+        /// 横轴偏移量
         /// </summary>
         public int OffsetX
         {
@@ -73,14 +73,14 @@ namespace QUAVANO.ImageHeler.Bat
         /// Each instance creates its own 16 point Arial Black Font; assigning Watermarkfont
         /// replaces the reference without disposing the earlier one.
         /// </summary>
-        Font _fonts = new Font("Arial Black", 16f, FontStyle.Regular, GraphicsUnit.Point);
+        Font _font = new Font("Arial Black", 16f, FontStyle.Regular, GraphicsUnit.Point);
 
         /// <summary>
         /// 字体
         /// </summary>
         public Font Watermarkfont
         {
-            set { _fonts = value; }
+            set { _font = value; }
         }
 
 
@@ -89,8 +89,8 @@ namespace QUAVANO.ImageHeler.Bat
         /// </summary>
         public Brush WatermarkBrush
         {
-            // No brush is set by default, so _B stays null until WatermarkBrush is assigned.
-            set { _B = value; }
+            // No brush is set by default, so _brush stays null until WatermarkBrush is assigned.
+            set { _brush = value; }
         }
 
         /// <summary>
@@ -116,12 +116,12 @@ namespace QUAVANO.ImageHeler.Bat
         /// <returns>是否已绘制</returns>
         public bool DrawWatermarkText()
         {
-            _flag = _oldimage.Width >= _WMIMinWidth && _oldimage.Height >= _WMIMinHeight;
-            if (!_flag)
+            _isDrawn = _oldimage.Width >= _WMIMinWidth && _oldimage.Height >= _WMIMinHeight;
+            if (!_isDrawn)
                 return false;
             using (_graphics = Graphics.FromImage(_oldimage))
             {
-                SizeF size = _graphics.MeasureString(_waterMarkContent, _fonts);
+                SizeF size = _graphics.MeasureString(_waterMarkContent, _font);
                 _point = ImageHelperBat.GetWatermarkPoint(_position, _oldimage.Size, size, _offsetx, _offsety);
                 // 文字先画在透明层上，再按透明度画到原始图片，任何画刷都适用
                 using (Bitmap layer = new Bitmap(Math.Max(1, (int)Math.Ceiling(size.Width)), Math.Max(1, (int)Math.Ceiling(size.Height))))
@@ -129,7 +129,7 @@ namespace QUAVANO.ImageHeler.Bat
                     using (Graphics graphics = Graphics.FromImage(layer))
                     {
                         graphics.TextRenderingHint = TextRenderingHint.AntiAlias;
-                        graphics.DrawString(_waterMarkContent, _fonts, _B, 0, 0);
+                        graphics.DrawString(_waterMarkContent, _font, _brush, 0, 0);
                     }
                     using (ImageAttributes attributes = ImageHelperBat.GetOpacityAttributes(_opacity))
                     {
@@ -137,7 +137,7 @@ namespace QUAVANO.ImageHeler.Bat
                     }
                 }
             }
-            return _flag;
+            return _isDrawn;
         }
     }
 }

@@ -42,11 +42,11 @@ namespace QUAVANO.BatchProgram
             this.labelFaqInfo = new System.Windows.Forms.Label();
             this.groupBoxFun = new System.Windows.Forms.GroupBox();
             this.comboBoxRadio = new System.Windows.Forms.ComboBox();
-            this.labelBeTimeTip = new System.Windows.Forms.Label();
+            this.labelMaxWidth = new System.Windows.Forms.Label();
             this.numericUpDownWidth = new System.Windows.Forms.NumericUpDown();
-            this.labelBeTimeTip2 = new System.Windows.Forms.Label();
+            this.labelMaxHeight = new System.Windows.Forms.Label();
             this.numericUpDownHeight = new System.Windows.Forms.NumericUpDown();
-            this.labelPointWarring = new System.Windows.Forms.Label();
+            this.labelMaxBytes = new System.Windows.Forms.Label();
             this.numericUpDownMaxPix = new System.Windows.Forms.NumericUpDown();
             this.buttonWatermarkSetting = new System.Windows.Forms.Button();
             this.textBoxFolderPath = new System.Windows.Forms.TextBox();
@@ -56,7 +56,7 @@ namespace QUAVANO.BatchProgram
             this.buttonStart = new System.Windows.Forms.Button();
             this.buttonReset = new System.Windows.Forms.Button();
             this.buttonAbout = new System.Windows.Forms.Button();
-            this.labelProDoflolAboutInfo = new System.Windows.Forms.Label();
+            this.labelProAboutInfo = new System.Windows.Forms.Label();
             this.selectFolderDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -145,11 +145,11 @@ namespace QUAVANO.BatchProgram
             // groupBoxFun
             // 
             this.groupBoxFun.Controls.Add(this.comboBoxRadio);
-            this.groupBoxFun.Controls.Add(this.labelBeTimeTip);
+            this.groupBoxFun.Controls.Add(this.labelMaxWidth);
             this.groupBoxFun.Controls.Add(this.numericUpDownWidth);
-            this.groupBoxFun.Controls.Add(this.labelBeTimeTip2);
+            this.groupBoxFun.Controls.Add(this.labelMaxHeight);
             this.groupBoxFun.Controls.Add(this.numericUpDownHeight);
-            this.groupBoxFun.Controls.Add(this.labelPointWarring);
+            this.groupBoxFun.Controls.Add(this.labelMaxBytes);
             this.groupBoxFun.Controls.Add(this.numericUpDownMaxPix);
             this.groupBoxFun.Controls.Add(this.buttonWatermarkSetting);
             this.groupBoxFun.Controls.Add(this.textBoxFolderPath);
@@ -159,7 +159,7 @@ namespace QUAVANO.BatchProgram
             this.groupBoxFun.Controls.Add(this.buttonStart);
             this.groupBoxFun.Controls.Add(this.buttonReset);
             this.groupBoxFun.Controls.Add(this.buttonAbout);
-            this.groupBoxFun.Controls.Add(this.labelProDoflolAboutInfo);
+            this.groupBoxFun.Controls.Add(this.labelProAboutInfo);
             this.groupBoxFun.Dock = System.Windows.Forms.DockStyle.Fill;
             this.groupBoxFun.Name = "groupBoxFun";
             this.groupBoxFun.Text = "处理";
@@ -177,12 +177,12 @@ namespace QUAVANO.BatchProgram
             this.comboBoxRadio.TabIndex = 0;
             this.comboBoxRadio.SelectedIndexChanged += new System.EventHandler(this.comboBoxRadio_SelectedIndexChanged);
             // 
-            // labelBeTimeTip
+            // labelMaxWidth
             // 
-            this.labelBeTimeTip.AutoSize = true;
-            this.labelBeTimeTip.Location = new System.Drawing.Point(12, 60);
-            this.labelBeTimeTip.Name = "labelBeTimeTip";
-            this.labelBeTimeTip.Text = "最大宽度";
+            this.labelMaxWidth.AutoSize = true;
+            this.labelMaxWidth.Location = new System.Drawing.Point(12, 60);
+            this.labelMaxWidth.Name = "labelMaxWidth";
+            this.labelMaxWidth.Text = "最大宽度";
             // 
             // numericUpDownWidth
             // 
@@ -192,12 +192,12 @@ namespace QUAVANO.BatchProgram
             this.numericUpDownWidth.Size = new System.Drawing.Size(132, 21);
             this.numericUpDownWidth.TabIndex = 1;
             // 
-            // labelBeTimeTip2
+            // labelMaxHeight
             // 
-            this.labelBeTimeTip2.AutoSize = true;
-            this.labelBeTimeTip2.Location = new System.Drawing.Point(12, 90);
-            this.labelBeTimeTip2.Name = "labelBeTimeTip2";
-            this.labelBeTimeTip2.Text = "最大高度";
+            this.labelMaxHeight.AutoSize = true;
+            this.labelMaxHeight.Location = new System.Drawing.Point(12, 90);
+            this.labelMaxHeight.Name = "labelMaxHeight";
+            this.labelMaxHeight.Text = "最大高度";
             // 
             // numericUpDownHeight
             // 
@@ -207,12 +207,12 @@ namespace QUAVANO.BatchProgram
             this.numericUpDownHeight.Size = new System.Drawing.Size(132, 21);
             this.numericUpDownHeight.TabIndex = 2;
             // 
-            // labelPointWarring
+            // labelMaxBytes
             // 
-            this.labelPointWarring.AutoSize = true;
-            this.labelPointWarring.Location = new System.Drawing.Point(12, 120);
-            this.labelPointWarring.Name = "labelPointWarring";
-            this.labelPointWarring.Text = "JPEG 上限(KB)";
+            this.labelMaxBytes.AutoSize = true;
+            this.labelMaxBytes.Location = new System.Drawing.Point(12, 120);
+            this.labelMaxBytes.Name = "labelMaxBytes";
+            this.labelMaxBytes.Text = "JPEG 上限(KB)";
             // 
             // numericUpDownMaxPix
             // 
@@ -292,12 +292,12 @@ namespace QUAVANO.BatchProgram
             this.buttonAbout.Text = "关于";
             this.buttonAbout.Click += new System.EventHandler(this.buttonAbout_Click);
             // 
-            // labelProDoflolAboutInfo
+            // labelProAboutInfo
             // 
-            this.labelProDoflolAboutInfo.Location = new System.Drawing.Point(12, 362);
-            this.labelProDoflolAboutInfo.Name = "labelProDoflolAboutInfo";
-            this.labelProDoflolAboutInfo.Size = new System.Drawing.Size(230, 60);
-            this.labelProDoflolAboutInfo.Text = "选择模式与输出文件夹，点“开始”，新图片写到输出文件夹。";
+            this.labelProAboutInfo.Location = new System.Drawing.Point(12, 362);
+            this.labelProAboutInfo.Name = "labelProAboutInfo";
+            this.labelProAboutInfo.Size = new System.Drawing.Size(230, 60);
+            this.labelProAboutInfo.Text = "选择模式与输出文件夹，点“开始”，新图片写到输出文件夹。";
             // 
             // openFileDialog1
             // 

@@ -231,9 +231,9 @@ namespace QUAVANO.BatchProgram
         private System.Windows.Forms.Panel panelMain;
         private System.Windows.Forms.SplitContainer splitContainerMain;
         private System.Windows.Forms.GroupBox groupBoxFun;
-        private System.Windows.Forms.Label labelPointWarring;
-        private System.Windows.Forms.Label labelBeTimeTip2;
-        private System.Windows.Forms.Label labelBeTimeTip;
+        private System.Windows.Forms.Label labelMaxBytes;
+        private System.Windows.Forms.Label labelMaxHeight;
+        private System.Windows.Forms.Label labelMaxWidth;
         private System.Windows.Forms.Button buttonAbout;
         protected System.Windows.Forms.StatusStrip statusStripControlStatus;
         protected System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabelPromptInfo;
@@ -244,7 +244,7 @@ namespace QUAVANO.BatchProgram
         private System.Windows.Forms.Button buttonReset;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.ToolTip toolTip1;
-        private System.Windows.Forms.Label labelProDoflolAboutInfo;
+        private System.Windows.Forms.Label labelProAboutInfo;
         private System.ComponentModel.BackgroundWorker backgroundWorkerControlRun;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
@@ -295,13 +295,13 @@ namespace QUAVANO.BatchProgram
             {
                 // Register info is read first, before the system, prompt and parameter setup that
                 // follows it.
-                InitilRegisterInfo();
-                InitilSystem();
-                InitzileDiaplayPrompt();
+                InitRegisterInfo();
+                InitSystem();
+                InitDisplayPrompt();
                 buttonStart.Focus();
-                InitilSetParameterValue();
-                InitilWatermarkSetting();
-                InitilMinWidthHeightAndLogo();
+                InitSetParameterValue();
+                InitWatermarkSetting();
+                InitMinWidthHeightAndLogo();
             }
             catch (Exception ex)
             {
@@ -321,7 +321,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 初始最小宽高和 Logo
         /// </summary>
-        private void InitilMinWidthHeightAndLogo()
+        private void InitMinWidthHeightAndLogo()
         {
             watermarkMinWidth = Settings.Default.WaterMarkMinWidth;
             watermarkMinHeight = Settings.Default.WaterMarkMinHeight;
@@ -337,7 +337,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 开发商水印与水印模式（不检查注册码）
         /// </summary>
-        private void InitilRegisterInfo()
+        private void InitRegisterInfo()
         {
             issuerWatermarkFont = new Font("Arial Black", 16f, FontStyle.Regular, GraphicsUnit.Point);
             issuerWatermarkColor = Color.Gray;
@@ -348,14 +348,14 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 恢复窗体大小
         /// </summary>
-        private void InitilSystem()
+        private void InitSystem()
         {
             this.Size = new Size(Settings.Default.FormWidth, Settings.Default.FormHeight);
         }
         /// <summary>
         /// 主要控件的提示
         /// </summary>
-        private void InitzileDiaplayPrompt()
+        private void InitDisplayPrompt()
         {
             toolTip1.SetToolTip(listViewFolderShow, "把图片文件或文件夹拖放到这里");
             toolTip1.SetToolTip(comboBoxRadio, "工作模式");
@@ -367,7 +367,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 从设置读取参数并显示
         /// </summary>
-        private void InitilSetParameterValue()
+        private void InitSetParameterValue()
         {
             Settings settings = Settings.Default;
             maxWidth = settings.MaxWidth;
@@ -385,7 +385,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 当前水印取开发商水印
         /// </summary>
-        private void InitilWatermarkSetting()
+        private void InitWatermarkSetting()
         {
             watermarkFont = issuerWatermarkFont;
             watermarkColor = issuerWatermarkColor;
@@ -423,8 +423,8 @@ namespace QUAVANO.BatchProgram
         private void ResetInfo()
         {
             Settings.Default.Reset();
-            InitilSetParameterValue();
-            InitilMinWidthHeightAndLogo();
+            InitSetParameterValue();
+            InitMinWidthHeightAndLogo();
         }
         /// <summary>
         /// 按工作模式逐个生成新图片（后台线程）
@@ -474,7 +474,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 释放内存
         /// </summary>
-        private void ResetMemony()
+        private void ResetMemory()
         {
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -537,8 +537,8 @@ namespace QUAVANO.BatchProgram
                 if (formWatermark.ShowDialog(this) != DialogResult.OK)
                     return;
                 watermarkType = formWatermark.DrawingWatermarkType;
-                textWatermarkPositionStyle = formWatermark.TextWatermarkPostion;
-                imageWatermarkPositionStyle = formWatermark.ImageWatermarkPostion;
+                textWatermarkPositionStyle = formWatermark.TextWatermarkPosition;
+                imageWatermarkPositionStyle = formWatermark.ImageWatermarkPosition;
                 textWatermark_OffsetX = formWatermark.TextOffsetX;
                 textWatermark_OffsetY = formWatermark.TextOffsetY;
                 imageWatermark_OffsetX = formWatermark.ImageOffsetX;
@@ -563,7 +563,7 @@ namespace QUAVANO.BatchProgram
             Settings.Default.MaxHeight = maxHeight;
             Settings.Default.MaxBytes = (double)numericUpDownMaxPix.Value;
             Settings.Default.Save();
-            SetDispalyClient(false);
+            SetDisplayClient(false);
             backgroundWorkerControlRun.RunWorkerAsync();
         }
         private void backgroundWorkerControlRun_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -574,8 +574,8 @@ namespace QUAVANO.BatchProgram
         private void backgroundWorkerControlRun_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             toolStripProgressBarExec.Value = 100;
-            SetDispalyClient(true);
-            ResetMemonyInfo();
+            SetDisplayClient(true);
+            ResetMemoryInfo();
             toolStripStatusLabelPromptInfo.Text = (e.Error == null ? "" : "出错：" + e.Error.Message + "；") + "已生成 " + writtenCount + " 个文件，保存在 " + outputFolder;
         }
         private void buttonAbout_Click(object sender, EventArgs e)
@@ -632,13 +632,13 @@ namespace QUAVANO.BatchProgram
             ExecWatermark();
         }
 
-        private void ResetMemonyInfo()
+        private void ResetMemoryInfo()
         {
-            ResetMemony();
+            ResetMemory();
         }
 
         //设置开始按钮是否可用
-        private void SetDispalyClient(bool isEnabled)
+        private void SetDisplayClient(bool isEnabled)
         {
             // Turns only the start button on or off; other controls keep their state.
             this.buttonStart.Enabled = isEnabled;
@@ -646,7 +646,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// This overload takes a work-mode index and selects that item in the work-mode combo box.
         /// </summary>
-        private void SetDispalyClient(int workmodeindex)
+        private void SetDisplayClient(int workmodeindex)
         {
             this.comboBoxRadio.SelectedIndex = workmodeindex;
         }

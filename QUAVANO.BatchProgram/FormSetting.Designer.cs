@@ -43,7 +43,7 @@ namespace QUAVANO.BatchProgram
             this.groupBoxFileName = new System.Windows.Forms.GroupBox();
             this.textBoxDefaultName = new System.Windows.Forms.TextBox();
             this.labelDefaultName = new System.Windows.Forms.Label();
-            this.tabPagePromot = new System.Windows.Forms.TabPage();
+            this.tabPagePrompt = new System.Windows.Forms.TabPage();
             this.checkBoxIsShowPrompt = new System.Windows.Forms.CheckBox();
             this.labelEnterMinWidth = new System.Windows.Forms.Label();
             this.comboBoxMinWidth = new System.Windows.Forms.ComboBox();
@@ -53,7 +53,7 @@ namespace QUAVANO.BatchProgram
             this.tabPageNew.SuspendLayout();
             this.groupBoxAutoName.SuspendLayout();
             this.groupBoxFileName.SuspendLayout();
-            this.tabPagePromot.SuspendLayout();
+            this.tabPagePrompt.SuspendLayout();
             this.SuspendLayout();
             // 
             // labelMask
@@ -89,7 +89,7 @@ namespace QUAVANO.BatchProgram
             // tabControlSetting
             // 
             this.tabControlSetting.Controls.Add(this.tabPageNew);
-            this.tabControlSetting.Controls.Add(this.tabPagePromot);
+            this.tabControlSetting.Controls.Add(this.tabPagePrompt);
             this.tabControlSetting.HotTrack = true;
             this.tabControlSetting.Location = new System.Drawing.Point(6, 11);
             this.tabControlSetting.Name = "tabControlSetting";
@@ -176,16 +176,16 @@ namespace QUAVANO.BatchProgram
             this.labelDefaultName.TabIndex = 0;
             this.labelDefaultName.Text = "文件夹";
             // 
-            // tabPagePromot
+            // tabPagePrompt
             // 
-            this.tabPagePromot.Controls.Add(this.checkBoxIsShowPrompt);
-            this.tabPagePromot.Controls.Add(this.labelEnterMinWidth);
-            this.tabPagePromot.Controls.Add(this.comboBoxMinWidth);
-            this.tabPagePromot.Location = new System.Drawing.Point(4, 23);
-            this.tabPagePromot.Name = "tabPagePromot";
-            this.tabPagePromot.Size = new System.Drawing.Size(363, 220);
-            this.tabPagePromot.TabIndex = 2;
-            this.tabPagePromot.Text = "提示";
+            this.tabPagePrompt.Controls.Add(this.checkBoxIsShowPrompt);
+            this.tabPagePrompt.Controls.Add(this.labelEnterMinWidth);
+            this.tabPagePrompt.Controls.Add(this.comboBoxMinWidth);
+            this.tabPagePrompt.Location = new System.Drawing.Point(4, 23);
+            this.tabPagePrompt.Name = "tabPagePrompt";
+            this.tabPagePrompt.Size = new System.Drawing.Size(363, 220);
+            this.tabPagePrompt.TabIndex = 2;
+            this.tabPagePrompt.Text = "提示";
             // 
             // checkBoxIsShowPrompt
             // 
@@ -258,8 +258,8 @@ namespace QUAVANO.BatchProgram
             this.groupBoxAutoName.PerformLayout();
             this.groupBoxFileName.ResumeLayout(false);
             this.groupBoxFileName.PerformLayout();
-            this.tabPagePromot.ResumeLayout(false);
-            this.tabPagePromot.PerformLayout();
+            this.tabPagePrompt.ResumeLayout(false);
+            this.tabPagePrompt.PerformLayout();
             this.ResumeLayout(false);
 
         }
@@ -275,7 +275,7 @@ namespace QUAVANO.BatchProgram
         private System.Windows.Forms.GroupBox groupBoxFileName;
         private System.Windows.Forms.TextBox textBoxDefaultName;
         private System.Windows.Forms.Label labelDefaultName;
-        private System.Windows.Forms.TabPage tabPagePromot;
+        private System.Windows.Forms.TabPage tabPagePrompt;
         private System.Windows.Forms.CheckBox checkBoxIsShowPrompt;
         private System.Windows.Forms.Label labelEnterMinWidth;
         private System.Windows.Forms.ComboBox comboBoxMinWidth;

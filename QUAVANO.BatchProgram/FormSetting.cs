@@ -37,9 +37,9 @@ namespace QUAVANO.BatchProgram
             // The designer controls must exist before the init steps below touch them.
             InitializeComponent();
             // The image-type list is set up before the saved values are applied.
-            InitilImagePicType();
-            InitilSettingValue();
-            InitilToolTip();
+            InitImagePicType();
+            InitSettingValue();
+            InitToolTip();
         }
 
         #region 功能属性
@@ -88,14 +88,14 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 图片类型只能从列表选
         /// </summary>
-        private void InitilImagePicType()
+        private void InitImagePicType()
         {
             comboBoxImagePicType.DropDownStyle = ComboBoxStyle.DropDownList;
         }
         /// <summary>
         /// 显示已保存的设置
         /// </summary>
-        private void InitilSettingValue()
+        private void InitSettingValue()
         {
             Settings settings = Settings.Default;
             newImageFormat = settings.NewImageFormat;
@@ -107,7 +107,7 @@ namespace QUAVANO.BatchProgram
             checkBoxIsShowPrompt.Checked = isShowPrompt;
             comboBoxMinWidth.Text = settings.WaterMarkMinWidth.ToString();
         }
-        private void InitilToolTip()
+        private void InitToolTip()
         {
             toolTip1.SetToolTip(textBoxDefaultName, "桌面上保存新图片的文件夹名");
             toolTip1.SetToolTip(comboBoxImagePicType, "新图片的格式");

@@ -15,7 +15,7 @@ namespace QUAVANO.BatchProgram
         private System.ComponentModel.IContainer components = null;
         #region 一级变量
         /// <summary>
-        /// issuer InitilName
+        /// 开发商名称
         /// </summary>
         string issuerName;
         #region 水印文字
@@ -84,14 +84,14 @@ namespace QUAVANO.BatchProgram
         private ToolTip toolTip1;
         private TabControl tabControlSetting;
         private TabPage tabPageText;
-        private GroupBox groupBoxSetParamter;
+        private GroupBox groupBoxSetParameter;
         private TextBox textBoxWatermarkMessage;
         private TrackBar trackBarOpacity;
         private TabPage tabPageImage;
         private GroupBox groupBoxLogo;
         private Label labelRatio;
         private Button buttonSelectFont;
-        private PictureBox pictureBoxShowlLogo;
+        private PictureBox pictureBoxShowLogo;
         private FontDialog fontDialog1;
         private OpenFileDialog openFileDialog1;
         private Button buttonSelectLogoPath;
@@ -128,14 +128,14 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 文字水印位置
         /// </summary>
-        public PositionStyle TextWatermarkPostion
+        public PositionStyle TextWatermarkPosition
         {
             get { return textPositionStyle; }
         }
         /// <summary>
         /// 图片水印位置
         /// </summary>
-        public PositionStyle ImageWatermarkPostion
+        public PositionStyle ImageWatermarkPosition
         {
             get { return imagePositionStyle; }
         }
@@ -239,15 +239,15 @@ namespace QUAVANO.BatchProgram
                 this.issuerWatermarkColor = issuerWatermarkColor;
             }
             this.issuerLogoImage = issuerLogoImage;
-            this.pictureBoxShowlLogo.Image = issuerLogoImage;
+            this.pictureBoxShowLogo.Image = issuerLogoImage;
             this.pictureBoxCurrentWatermark.Image = QUAVANO.BatchProgram.ImageResources.Properties.Resources.EffectImage;
-            InitilSetParameterValue();
+            InitSetParameterValue();
             if (isDisplayPrompt)
-                InitzileDiaplayPrompt();
+                InitDisplayPrompt();
             else
                 this.toolTip1.Active = false;
-            InitilWatermarkTypeAndPositionStyle();
-            InitilWatermarkMode();
+            InitWatermarkTypeAndPositionStyle();
+            InitWatermarkMode();
             this.checkBoxIsEnableDrawText.CheckedChanged += new System.EventHandler(this.checkBoxIsUserCustText_CheckedChanged);
 
         }

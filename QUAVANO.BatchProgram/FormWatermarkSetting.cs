@@ -37,12 +37,12 @@ namespace QUAVANO.BatchProgram
             this.tabPageText = new TabPage();
             this.groupBoxDrawText = new GroupBox();
             this.checkBoxIsEnableDrawText = new CheckBox();
-            this.groupBoxSetParamter = new GroupBox();
+            this.groupBoxSetParameter = new GroupBox();
             this.textBoxWatermarkMessage = new TextBox();
             this.buttonSelectFont = new Button();
             this.tabPageImage = new TabPage();
             this.groupBoxLogo = new GroupBox();
-            this.pictureBoxShowlLogo = new PictureBox();
+            this.pictureBoxShowLogo = new PictureBox();
             this.buttonSelectLogoPath = new Button();
             this.labelOpacity = new Label();
             this.trackBarOpacity = new TrackBar();
@@ -80,7 +80,7 @@ namespace QUAVANO.BatchProgram
             this.tabControlSetting.Size = new Size(300, 250);
             this.tabControlSetting.SelectedIndexChanged += new EventHandler(this.tabControlSetting_SelectedIndexChanged);
             this.tabPageText.Controls.Add(this.groupBoxDrawText);
-            this.tabPageText.Controls.Add(this.groupBoxSetParamter);
+            this.tabPageText.Controls.Add(this.groupBoxSetParameter);
             this.tabPageText.Text = "文字水印";
             this.groupBoxDrawText.Controls.Add(this.checkBoxIsEnableDrawText);
             this.groupBoxDrawText.Location = new Point(6, 6);
@@ -89,11 +89,11 @@ namespace QUAVANO.BatchProgram
             this.checkBoxIsEnableDrawText.AutoSize = true;
             this.checkBoxIsEnableDrawText.Location = new Point(12, 20);
             this.checkBoxIsEnableDrawText.Text = "使用自己的文字";
-            this.groupBoxSetParamter.Controls.Add(this.textBoxWatermarkMessage);
-            this.groupBoxSetParamter.Controls.Add(this.buttonSelectFont);
-            this.groupBoxSetParamter.Location = new Point(6, 60);
-            this.groupBoxSetParamter.Size = new Size(280, 155);
-            this.groupBoxSetParamter.Text = "文字与字体";
+            this.groupBoxSetParameter.Controls.Add(this.textBoxWatermarkMessage);
+            this.groupBoxSetParameter.Controls.Add(this.buttonSelectFont);
+            this.groupBoxSetParameter.Location = new Point(6, 60);
+            this.groupBoxSetParameter.Size = new Size(280, 155);
+            this.groupBoxSetParameter.Text = "文字与字体";
             this.textBoxWatermarkMessage.Location = new Point(12, 20);
             this.textBoxWatermarkMessage.Multiline = true;
             this.textBoxWatermarkMessage.Size = new Size(256, 86);
@@ -106,7 +106,7 @@ namespace QUAVANO.BatchProgram
             // 
             this.tabPageImage.Controls.Add(this.groupBoxLogo);
             this.tabPageImage.Text = "图片水印";
-            this.groupBoxLogo.Controls.Add(this.pictureBoxShowlLogo);
+            this.groupBoxLogo.Controls.Add(this.pictureBoxShowLogo);
             this.groupBoxLogo.Controls.Add(this.buttonSelectLogoPath);
             this.groupBoxLogo.Controls.Add(this.labelOpacity);
             this.groupBoxLogo.Controls.Add(this.trackBarOpacity);
@@ -115,10 +115,10 @@ namespace QUAVANO.BatchProgram
             this.groupBoxLogo.Location = new Point(6, 6);
             this.groupBoxLogo.Size = new Size(280, 209);
             this.groupBoxLogo.Text = "Logo";
-            this.pictureBoxShowlLogo.BorderStyle = BorderStyle.FixedSingle;
-            this.pictureBoxShowlLogo.Location = new Point(12, 20);
-            this.pictureBoxShowlLogo.Size = new Size(120, 120);
-            this.pictureBoxShowlLogo.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBoxShowLogo.BorderStyle = BorderStyle.FixedSingle;
+            this.pictureBoxShowLogo.Location = new Point(12, 20);
+            this.pictureBoxShowLogo.Size = new Size(120, 120);
+            this.pictureBoxShowLogo.SizeMode = PictureBoxSizeMode.Zoom;
             this.buttonSelectLogoPath.Location = new Point(142, 20);
             this.buttonSelectLogoPath.Size = new Size(126, 29);
             this.buttonSelectLogoPath.Text = "选择 Logo...";
@@ -249,12 +249,12 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 图片透明度
         /// </summary>
-        private void InitilSetParameterValue()
+        private void InitSetParameterValue()
         {
             trackBarOpacity.Minimum = imageMinOpacity;
             trackBarOpacity.Value = trackWatermarkOpacity;
         }
-        private void InitzileDiaplayPrompt()
+        private void InitDisplayPrompt()
         {
             toolTip1.SetToolTip(tabControlSetting, "所在页签即水印类型");
             toolTip1.SetToolTip(groupBoxLogoControl, "当前类型水印的位置");
@@ -265,7 +265,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 按水印类型选页签，并显示该类型的位置与偏移量
         /// </summary>
-        private void InitilWatermarkTypeAndPositionStyle()
+        private void InitWatermarkTypeAndPositionStyle()
         {
             bool isText = workMode == WatermarkType.Text;
             tabControlSetting.SelectedTab = isText ? tabPageText : tabPageImage;
@@ -279,7 +279,7 @@ namespace QUAVANO.BatchProgram
         /// <summary>
         /// 开发商指定的模式：文字勾选“自己的文字”后可改，logo 由用户选择
         /// </summary>
-        private void InitilWatermarkMode()
+        private void InitWatermarkMode()
         {
             checkBoxIsEnableDrawText.Checked = workModeText == IssuerAppointedWatermarkModeForText.UserText;
             textBoxWatermarkMessage.ReadOnly = !checkBoxIsEnableDrawText.Checked;
@@ -292,7 +292,7 @@ namespace QUAVANO.BatchProgram
         private void tabControlSetting_SelectedIndexChanged(object sender, EventArgs e)
         {
             workMode = tabControlSetting.SelectedTab == tabPageText ? WatermarkType.Text : WatermarkType.Image;
-            InitilWatermarkTypeAndPositionStyle();
+            InitWatermarkTypeAndPositionStyle();
         }
         private void radioButtonPosition_CheckedChanged(object sender, EventArgs e)
         {
@@ -335,7 +335,7 @@ namespace QUAVANO.BatchProgram
         {
             if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
                 return;
-            issuerLogoImage = pictureBoxShowlLogo.Image = Image.FromFile(openFileDialog1.FileName);
+            issuerLogoImage = pictureBoxShowLogo.Image = Image.FromFile(openFileDialog1.FileName);
         }
         #endregion
     }

@@ -161,8 +161,8 @@ public class BatchProgramTests
             Get<Button>(dialog, "buttonAppSelect").PerformClick();
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             Assert.Equal(WatermarkType.Text, dialog.DrawingWatermarkType);
-            Assert.Equal(PositionStyle.CenterBottom, dialog.TextWatermarkPostion);
-            Assert.Equal(PositionStyle.Center, dialog.ImageWatermarkPostion);
+            Assert.Equal(PositionStyle.CenterBottom, dialog.TextWatermarkPosition);
+            Assert.Equal(PositionStyle.Center, dialog.ImageWatermarkPosition);
             Assert.Equal(new[] { 3, 0, 5, -7 }, new[] { dialog.TextOffsetX, dialog.TextOffsetY, dialog.ImageOffsetX, dialog.ImageOffsetY });
         }
     }

@@ -49,25 +49,23 @@ namespace QUAVANO.ExtendMenu
         {
             O0l1O01OO1OlOl000O();
             currentApplicationName = applicationName;
-            string text;
-            if ((text = currentApplicationName) != null)
+            if (currentApplicationName != null)
             {
-                if (!(text == "ScreenCaptures") && !(text == "BatchProgram"))
+                if (currentApplicationName != "ScreenCaptures" && currentApplicationName != "BatchProgram")
                 {
                     return;
                 }
                 // For the two known applications the top-level list is empty rather than null.
                 extendTopItems = new ToolStripItem[0];
                 extendMenuItem.DropDownItems.AddRange(new ToolStripItem[0]);
-                ToolStripItem[] items;
                 if (companyName == "啊玻刺得")
                 {
                     // Sub-items keep this order: two items, a separator, then the third item.
-                    items = (extendSubItems = new ToolStripItem[4] { menuItem1, menuItem2, menuSeparator, menuItem3 });
+                    extendSubItems = new ToolStripItem[4] { menuItem1, menuItem2, menuSeparator, menuItem3 };
                 }
                 else
                 {
-                    items = (extendSubItems = new ToolStripItem[4] { menuItem1, menuItem2, menuSeparator, menuItem3 });
+                    extendSubItems = new ToolStripItem[4] { menuItem1, menuItem2, menuSeparator, menuItem3 };
                 }
             }
         }
